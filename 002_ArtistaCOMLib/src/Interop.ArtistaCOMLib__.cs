@@ -42,6 +42,7 @@ namespace ArtistaCOMLib
         public virtual extern void XferStartup();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
         public virtual extern void XferCleanup();
+        public virtual extern event _IDDArtistaControlEvents_PnpOccuredEventHandler PnpOccured;
     }
 
     [ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("328EA38C-1FD1-497B-91B9-C798C282011C")]

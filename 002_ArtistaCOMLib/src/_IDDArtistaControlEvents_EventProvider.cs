@@ -99,9 +99,44 @@ namespace ArtistaCOMLib
             }
         }
 
+        event _IDDArtistaControlEvents_PnpOccuredEventHandler _IDDArtistaControlEvents_Event.PnpOccured
+        {
+            add { add_PnpOccured(value); }
+            remove { remove_PnpOccured(value); }
+        }
+
         public _IDDArtistaControlEvents_EventProvider(System.Object obj)
         {
             m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+        }
+
+        /// <summary>
+        /// The clean-up that Dispose runs: unadvises every sink still listed and releases the
+        /// connection point, so a later add runs Init again. No exception escapes it.
+        /// </summary>
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IDDArtistaControlEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+                Monitor.Exit(this);
+            }
         }
 
         public void Dispose()

@@ -168,9 +168,50 @@ namespace ArtistaCOMLib
             }
         }
 
+        event _IDDArtistaDeviceEvents_TouchOccuredEventHandler _IDDArtistaDeviceEvents_Event.TouchOccured
+        {
+            add { add_TouchOccured(value); }
+            remove { remove_TouchOccured(value); }
+        }
+
+        event _IDDArtistaDeviceEvents_XferOccuredEventHandler _IDDArtistaDeviceEvents_Event.XferOccured
+        {
+            add { add_XferOccured(value); }
+            remove { remove_XferOccured(value); }
+        }
+
         public _IDDArtistaDeviceEvents_EventProvider(System.Object obj)
         {
             m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+        }
+
+        /// <summary>
+        /// The clean-up that Dispose runs: unadvises every sink still listed and releases the
+        /// connection point, so a later add runs Init again. No exception escapes it.
+        /// </summary>
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IDDArtistaDeviceEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+                Monitor.Exit(this);
+            }
         }
 
         public void Dispose()
