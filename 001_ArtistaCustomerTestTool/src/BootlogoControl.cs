@@ -146,7 +146,14 @@ namespace Artista_Customer_Test_Tool
                 {
                     // The image loads before the path and mode are stored, so a file that fails to
                     // load leaves the previous choice in place.
-                    BootLogoPictureBox.Load(OpenCustomBootlogoImageFileDialog.FileName);
+                    try
+                    {
+                        BootLogoPictureBox.Load(OpenCustomBootlogoImageFileDialog.FileName);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
                     _bitmappath = OpenCustomBootlogoImageFileDialog.FileName;
                     _setmode = 2;
                 }
@@ -166,7 +173,14 @@ namespace Artista_Customer_Test_Tool
             {
                 if (OpenCustomBootlogoImageFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    BootLogoPictureBox.Load(OpenCustomBootlogoImageFileDialog.FileName);
+                    try
+                    {
+                        BootLogoPictureBox.Load(OpenCustomBootlogoImageFileDialog.FileName);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
                     _bitmappath = OpenCustomBootlogoImageFileDialog.FileName;
                     _setmode = 3;
                 }
