@@ -1,6 +1,5 @@
 namespace ArtistaCOMLib
 {
-    using System.Runtime;
     using System.Runtime.InteropServices;
 
     /// <summary>

@@ -22,10 +22,8 @@ namespace ArtistaCOMLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pICP = null;
             Guid g = new Guid(new byte[] { 31, 89, 179, 187, 18, 11, 27, 73, 146, 127, 177, 56, 219, 106, 207, 119 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pICP);
-            m_ConnectionPoint = (IConnectionPoint)pICP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -42,10 +40,8 @@ namespace ArtistaCOMLib
                 // Every add advises its own sink, so adding one handler twice means two
                 // advisements and two calls per event.
                 _IDDArtistaControlEvents_SinkHelper helper = new _IDDArtistaControlEvents_SinkHelper();
-                int cookie = 0;
                 // Advise runs before the helper is stored; if it throws, the list stays unchanged.
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_PnpOccuredDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -71,7 +67,7 @@ namespace ArtistaCOMLib
                         do
                         {
                             _IDDArtistaControlEvents_SinkHelper helper = (_IDDArtistaControlEvents_SinkHelper)m_aEventSinkHelpers[index];
-                            if ((helper.m_PnpOccuredDelegate != null && helper.m_PnpOccuredDelegate.Equals(handler)))
+                            if (helper.m_PnpOccuredDelegate != null && helper.m_PnpOccuredDelegate.Equals(handler))
                             {
                                 // Only the first matching helper goes; a handler added twice needs
                                 // two removes.

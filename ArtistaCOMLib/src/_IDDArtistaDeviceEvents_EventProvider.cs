@@ -22,10 +22,8 @@ namespace ArtistaCOMLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pICP = null;
             Guid g = new Guid(new byte[] { 12, 238, 95, 187, 45, 83, 11, 73, 159, 130, 210, 182, 40, 40, 1, 91 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pICP);
-            m_ConnectionPoint = (IConnectionPoint)pICP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -42,10 +40,8 @@ namespace ArtistaCOMLib
                 // Every add advises its own sink, so adding one handler twice means two
                 // advisements and two calls per event.
                 _IDDArtistaDeviceEvents_SinkHelper helper = new _IDDArtistaDeviceEvents_SinkHelper();
-                int cookie = 0;
                 // Advise runs before the helper is stored; if it throws, the list stays unchanged.
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_TouchOccuredDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -74,7 +70,7 @@ namespace ArtistaCOMLib
                             _IDDArtistaDeviceEvents_SinkHelper helper = (_IDDArtistaDeviceEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Helpers added through add_XferOccured have this delegate null and
                             // are skipped.
-                            if ((helper.m_TouchOccuredDelegate != null && helper.m_TouchOccuredDelegate.Equals(handler)))
+                            if (helper.m_TouchOccuredDelegate != null && helper.m_TouchOccuredDelegate.Equals(handler))
                             {
                                 // Only the first matching helper goes; a handler added twice needs
                                 // two removes.
@@ -114,9 +110,7 @@ namespace ArtistaCOMLib
                 // Uses the same connection point and list as TouchOccured, so either add may be
                 // the one that runs Init.
                 _IDDArtistaDeviceEvents_SinkHelper helper = new _IDDArtistaDeviceEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_XferOccuredDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -143,7 +137,7 @@ namespace ArtistaCOMLib
                             _IDDArtistaDeviceEvents_SinkHelper helper = (_IDDArtistaDeviceEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Helpers added through add_TouchOccured have this delegate null and
                             // are skipped.
-                            if ((helper.m_XferOccuredDelegate != null && helper.m_XferOccuredDelegate.Equals(handler)))
+                            if (helper.m_XferOccuredDelegate != null && helper.m_XferOccuredDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
