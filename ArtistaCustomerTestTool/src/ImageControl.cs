@@ -31,29 +31,29 @@ namespace Artista_Customer_Test_Tool
         /// </summary>
         private void ControlAcceptButton_Click(object sender, EventArgs e)
         {
-            string path = string.Empty;
+            string flags = string.Empty;
 
             if (WatermarkCheckBox.Checked)
             {
-                path += "W";
+                flags += "W";
             }
             if (RotateCheckBox.Checked)
             {
-                path += "R";
+                flags += "R";
             }
             if (MirrorCheckBox.Checked)
             {
-                path += "M";
+                flags += "M";
             }
             if (AddTextCheckBox.Checked)
             {
-                path += "T";
+                flags += "T";
                 // The text is read only when Add Text is ticked and holds at most 50 characters.
                 // Otherwise controltext keeps its earlier value, which is null on a new form.
                 controltext = AddTextTextBox.Text;
             }
             
-            this.controlresult = path;
+            this.controlresult = flags;
 
             this.Close();
 
